@@ -128,8 +128,8 @@ namespace PathManager
             // 
             // bindingSourcePaths
             // 
-            this.bindingSourcePaths.DataMember = "FK_Executables_Paths";
             this.bindingSourcePaths.DataSource = this.bindingSource;
+            this.bindingSourcePaths.DataMember = "FK_Executables_Paths";
             // 
             // textBoxFilter
             // 

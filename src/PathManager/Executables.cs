@@ -13,7 +13,7 @@ namespace PathManager
         public Executables(ExecsDataSet dataSet)
         {
             InitializeComponent();
-            bindingSource.DataSource = dataSet;
+            execsDataSet.Merge(dataSet);
 
             // Enable the filter that checks if the ExecutableFile is found multiple
 

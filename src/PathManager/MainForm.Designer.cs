@@ -151,7 +151,6 @@ namespace PathManager
             // 
             this.bindingSourcePaths.DataMember = "Paths";
             this.bindingSourcePaths.DataSource = this.pathDataSet;
-            this.bindingSourcePaths.Sort = "IsSystem DESC, Order ASC";
             // 
             // pathDataSet
             // 
@@ -374,8 +373,8 @@ namespace PathManager
             // 
             // fKPathsExecsBindingSource
             // 
-            this.fKPathsExecsBindingSource.DataMember = "FK_Paths_Execs";
             this.fKPathsExecsBindingSource.DataSource = this.bindingSourcePaths;
+            this.fKPathsExecsBindingSource.DataMember = "FK_Paths_Execs";
             // 
             // toolTipController
             // 
@@ -432,6 +431,7 @@ namespace PathManager
             ((System.ComponentModel.ISupportInitialize)(this.pathDataSet)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.fKPathsExecsBindingSource)).EndInit();
+            this.bindingSourcePaths.Sort = "IsSystem DESC, Order ASC";
             this.ResumeLayout(false);
             this.PerformLayout();
         }
