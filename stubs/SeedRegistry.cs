@@ -3,6 +3,7 @@
 // Path value given (REG_EXPAND_SZ, entries separated by ';'), into Mono's registry store, where a fresh
 // store has neither. A key that already holds a Path keeps it, as Windows keeps what was saved there.
 // Usage: mono SeedRegistry.exe "<system Path>" "<user Path>"
+using System;
 using Microsoft.Win32;
 
 static class SeedRegistry
@@ -17,11 +18,15 @@ static class SeedRegistry
     {
         using (RegistryKey key = root.CreateSubKey(name))
         {
-            if (key.GetValue("Path") == null)
+            if (Array.IndexOf(key.GetValueNames(), "Path") >= 0)
             {
-                key.SetValue("Path", path, RegistryValueKind.ExpandString);
-                key.Flush();
+                if (key.GetValue("Path", null, RegistryValueOptions.DoNotExpandEnvironmentNames) != null)
+                    return;
+                path = "";
             }
+            // Mono's store reads an empty REG_EXPAND_SZ back as null, where Windows reads "": an empty Path is a REG_SZ
+            key.SetValue("Path", path, path.Length == 0 ? RegistryValueKind.String : RegistryValueKind.ExpandString);
+            key.Flush();
         }
     }
 }
