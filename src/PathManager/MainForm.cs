@@ -327,7 +327,7 @@ namespace PathManager
             foreach (PathDataSet.PathsRow pathRow in pathDataSet.Paths)
             {
                 string path
-                    = new DirectoryInfo(pathRow.Path).FullName.ToLower().Replace('/', '\\').TrimEnd("\\".ToCharArray());
+                    = new DirectoryInfo(Environment.ExpandEnvironmentVariables(pathRow.Path)).FullName.ToLower().Replace('/', '\\').TrimEnd("\\".ToCharArray());
                 if (paths.ContainsKey(path))
                 {
                     pathRow.IsDeleted = true;
@@ -591,7 +591,7 @@ namespace PathManager
                 {
                     foreach (string pattern in new string[] { "*.exe", "*.com", "*.bat", "*.cmd" })
                     {
-                        foreach (string fileName in Directory.GetFiles(pathRow.Path, pattern))
+                        foreach (string fileName in Directory.GetFiles(Environment.ExpandEnvironmentVariables(pathRow.Path), pattern))
                         {
                             string visName = Path.GetFileName(fileName);
                             string intName = visName.ToLower();
@@ -616,13 +616,14 @@ namespace PathManager
             {
                 row.Delete();
             }
-            pathRow.IsValid = Directory.Exists(pathRow.Path);
+            string path = Environment.ExpandEnvironmentVariables(pathRow.Path);
+            pathRow.IsValid = Directory.Exists(path);
 
             if (pathRow.IsValid)
             {
                 foreach (string filter in m_PathExts)
                 {
-                    foreach (string fileName in Directory.GetFiles(pathRow.Path, "*" + filter))
+                    foreach (string fileName in Directory.GetFiles(path, "*" + filter))
                     {
                         pathDataSet.Execs.AddExecsRow(pathRow, Path.GetFileName(fileName));
                     }

@@ -64,6 +64,13 @@ namespace PathManager.Tests
             BindingSource paths = Get<BindingSource>(m_Form, "bindingSourcePaths");
             paths.Position = paths.Find("Path", Dir("sys2"));
             Assert.AreEqual("tool.exe other.cmd", Column(Get<BindingSource>(m_Form, "fKPathsExecsBindingSource"), "Name"));
+
+            // An entry kept with an environment variable stands for the directory it names
+            Key(false).SetValue("Path", VarDir("user1"), RegistryValueKind.ExpandString);
+            Start();
+            PathDataSet.PathsRow row = Data.Paths.Cast<PathDataSet.PathsRow>().Single(r => !r.IsSystem);
+            Assert.IsTrue(row.IsValid);
+            Assert.AreEqual("u.exe", Files(row));
         }
 
         [Test]
@@ -122,11 +129,17 @@ namespace PathManager.Tests
             Start();
             Call(m_Form, "buttonRemoveDuplicates_Click");
             Assert.AreEqual("User1 user1/ sys1", Names(Data.Paths.Select("IsDeleted = true")));
+
+            Key(false).SetValue("Path", Dir("user1") + ";" + VarDir("user1"), RegistryValueKind.ExpandString);
+            Start();
+            Call(m_Form, "buttonRemoveDuplicates_Click");
+            Assert.AreEqual(VarDir("user1"), Data.Paths.Select("IsDeleted = true").Single()["Path"]);
         }
 
         [Test]
         public void ViewFileToPathListsEachNameWithAllItsFiles()
         {
+            Key(false).SetValue("Path", VarDir("user1"), RegistryValueKind.ExpandString);
             Start();
             string all = null, toolFiles = null, overlapped = null, filtered = null;
             Exception error = null;
@@ -238,6 +251,13 @@ namespace PathManager.Tests
         string Dir(string name)
         {
             return Path.Combine(m_Dir, name);
+        }
+
+        /// <summary>The entry of a directory written with an environment variable, as PATH may hold it.</summary>
+        string VarDir(string name)
+        {
+            Environment.SetEnvironmentVariable("PM_TEST_DIR", m_Dir);
+            return Path.Combine("%PM_TEST_DIR%", name);
         }
 
         static ApplicationSettingsBase Settings
