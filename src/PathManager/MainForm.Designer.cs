@@ -46,7 +46,7 @@ namespace PathManager
             this.buttonSave = new System.Windows.Forms.Button();
             this.buttonExit = new System.Windows.Forms.Button();
             this.buttonRemoveDuplicates = new System.Windows.Forms.Button();
-            this.buttonAddPAth = new System.Windows.Forms.Button();
+            this.buttonAddPath = new System.Windows.Forms.Button();
             this.checkBoxShowDeletedPaths = new System.Windows.Forms.CheckBox();
             this.buttonRemovePaths = new System.Windows.Forms.Button();
             this.buttonUp = new System.Windows.Forms.Button();
@@ -263,17 +263,17 @@ namespace PathManager
             this.buttonRemoveDuplicates.UseVisualStyleBackColor = true;
             this.buttonRemoveDuplicates.Click += new System.EventHandler(this.buttonRemoveDuplicates_Click);
             // 
-            // buttonAddPAth
+            // buttonAddPath
             // 
-            this.buttonAddPAth.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.buttonAddPAth.Location = new System.Drawing.Point(781, 35);
-            this.buttonAddPAth.Name = "buttonAddPAth";
-            this.buttonAddPAth.Size = new System.Drawing.Size(135, 23);
-            this.buttonAddPAth.TabIndex = 0;
-            this.buttonAddPAth.Text = "Add";
-            this.toolTipController.SetToolTip(this.buttonAddPAth, "Add new directory to PATH");
-            this.buttonAddPAth.UseVisualStyleBackColor = true;
-            this.buttonAddPAth.Click += new System.EventHandler(this.buttonAddPath_Click);
+            this.buttonAddPath.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.buttonAddPath.Location = new System.Drawing.Point(781, 35);
+            this.buttonAddPath.Name = "buttonAddPath";
+            this.buttonAddPath.Size = new System.Drawing.Size(135, 23);
+            this.buttonAddPath.TabIndex = 0;
+            this.buttonAddPath.Text = "Add";
+            this.toolTipController.SetToolTip(this.buttonAddPath, "Add new directory to PATH");
+            this.buttonAddPath.UseVisualStyleBackColor = true;
+            this.buttonAddPath.Click += new System.EventHandler(this.buttonAddPath_Click);
             // 
             // checkBoxShowDeletedPaths
             // 
@@ -415,7 +415,7 @@ namespace PathManager
             this.Controls.Add(this.buttonDown);
             this.Controls.Add(this.buttonRemovePaths);
             this.Controls.Add(this.buttonUp);
-            this.Controls.Add(this.buttonAddPAth);
+            this.Controls.Add(this.buttonAddPath);
             this.Controls.Add(this.buttonViewExec2Path);
             this.Controls.Add(this.buttonRemoveDuplicates);
             this.Controls.Add(this.buttonNormalize);
@@ -450,7 +450,7 @@ namespace PathManager
         private System.Windows.Forms.Button buttonSave;
         private System.Windows.Forms.Button buttonExit;
         private System.Windows.Forms.Button buttonRemoveDuplicates;
-        private System.Windows.Forms.Button buttonAddPAth;
+        private System.Windows.Forms.Button buttonAddPath;
         private System.Windows.Forms.CheckBox checkBoxShowDeletedPaths;
         private System.Windows.Forms.Button buttonRemovePaths;
         private System.Windows.Forms.Button buttonUp;
